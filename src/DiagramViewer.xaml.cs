@@ -75,9 +75,6 @@ namespace WpfApplication1 {
       int minX = vm.Stations.Select(x => x.XPos).Min();
       int maxY = vm.Stations.Select(y => y.YPos).Max();
       int minY = vm.Stations.Select(y => y.YPos).Min();
-      var xSpan = (decimal)(maxX - minX);
-      var ySpan = (decimal)(maxY - minY);
-      var marginSpacing = 10d;
       foreach (var station in vm.Stations) {
         var uc = new StationControl();
         // Maps the data range onto the canvas, e.g. x 50 in 0..200 on a 2000 wide canvas gives
