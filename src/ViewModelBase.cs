@@ -8,7 +8,7 @@ namespace WpfApplication1 {
     public event PropertyChangedEventHandler PropertyChanged;
     /// <summary>
     /// Notifies that named property has been changed.
-    /// Used for selected INotityPropertyChanged interface
+    /// Used for selected INotifyPropertyChanged interface
     /// </summary>
     /// <param name="propertyNames">
     /// string array that contains the property names that need to be notified that changed.
